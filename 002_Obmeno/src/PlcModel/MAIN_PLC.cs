@@ -106,7 +106,7 @@ namespace PlcModel
         // getters as it goes.
         Mapper.Map(this.PLC, new UAMappingContext
         {
-          EndpointDescriptor = new UAEndpointDescriptor { Authority = "203.0.113.10:4048", Port = 4840,
+          EndpointDescriptor = new UAEndpointDescriptor { Authority = Environment.GetEnvironmentVariable("PLC_AUTHORITY") ?? "203.0.113.10:4048", Port = 4840,
             UserIdentity = new OpcLabs.BaseLib.IdentityModel.User.UserIdentity { UserNameTokenInfo = new OpcLabs.BaseLib.IdentityModel.User.UserNameTokenInfo("USER_NAME_PLACEHOLDER", "PASSWORD_PLACEHOLDER") } },
           NodeDescriptor = new UANodeDescriptor() { BrowsePath = NodeBrowsePath },
           MonitoringParameters = (UAMonitoringParameters)100
