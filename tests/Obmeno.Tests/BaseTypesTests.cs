@@ -16,7 +16,7 @@ namespace Obmeno.Tests
             Assert.Equal("System.UInt16", new Ua_UInt16().TypeName);
         }
 
-        static void AssertRange(Ua_NuMeric number, long bottom, long top)
+        static void AssertRange(Ua_Numeric number, long bottom, long top)
         {
             var raised = new List<string>();
             number.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);

@@ -7,7 +7,7 @@ namespace Obmeno.Opc.BaseTypes
     /// <summary>Type generated from node with BrowseName "Int16".</summary>
     [UANamespace(@"http://www.siemens.com/simatic-s7-opcua")]
     [UATypeAttribute()]
-    public class Ua_Int16 : Ua_NuMeric
+    public class Ua_Int16 : Ua_Numeric
     {
         /// <summary>
         /// Fixes the accepted range to -32768 through 32767; values outside it leave the stored

@@ -7,7 +7,7 @@ namespace Obmeno.Opc.BaseTypes
     /// <summary>Type generated from node with BrowseName "UInt32".</summary>
     [UANamespace(@"http://www.siemens.com/simatic-s7-opcua")]
     [UATypeAttribute()]
-    public class Ua_UInt32 : Ua_NuMeric
+    public class Ua_UInt32 : Ua_Numeric
     {
         /// <summary>
         /// Fixes the accepted range to 0 through UInt32.MaxValue (4294967295), which still fits in

@@ -4,17 +4,17 @@ using PlcModel.baseTypes;
 
 namespace Obmeno.Opc.BaseTypes
 {
-    /// <summary>Type generated from node with BrowseName "NuMeric".</summary>
+    /// <summary>Type generated from node with BrowseName "Numeric".</summary>
     [UANamespace(@"http://www.siemens.com/simatic-s7-opcua")]
     [UATypeAttribute()]
-  public class Ua_NuMeric : DisplayData
+  public class Ua_Numeric : DisplayData
   {
     long maxValue;
     long minValue;
     /// <summary>
     /// Any type not matched below keeps the full long range, so every long value is accepted.
     /// </summary>
-    public Ua_NuMeric(Type type)
+    public Ua_Numeric(Type type)
     {
       minValue = long.MinValue;
       maxValue = long.MaxValue;
